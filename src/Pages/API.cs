@@ -15,7 +15,6 @@ namespace BlazorApp1.Pages
     using Syncfusion.Blazor.Lists;
     using Syncfusion.Blazor.Inputs;
     using Syncfusion.Blazor.Buttons;
-    using Syncfusion.Blazor.Navigations;
     
 
     /// <summary>
