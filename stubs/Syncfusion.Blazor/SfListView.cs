@@ -45,7 +45,7 @@ namespace Syncfusion.Blazor.Lists
 
         private const string Styles =
             "<style>\n" +
-            "    .e-listview { border: 1px solid #dee2e6; overflow: auto; }\n" +
+            "    .e-listview { border: 1px solid #dee2e6; overflow: auto; text-align: start; }\n" +
             "    .e-listview.e-disabled, .e-listview .e-disabled { opacity: .5; pointer-events: none; }\n" +
             "    .e-listview .e-list-header { padding: 8px 12px; font-weight: bold; border-bottom: 1px solid #dee2e6; }\n" +
             "    .e-listview .e-list-parent { list-style: none; margin: 0; padding: 0; }\n" +
