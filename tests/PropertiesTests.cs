@@ -125,5 +125,68 @@ namespace BlazorApp1.Tests
             Assert.Equal(Enumerable.Range(1, 6).Select(n => "Modified source " + n), Texts(0));
             Assert.Equal(new[] { "Documents", "Music", "Pictures", "Videos" }, Texts(1));
         }
+
+        /// <summary>
+        /// Types into the page's text boxes: 1 and 2 are the first ID and Text, 3 to 6 the second
+        /// pair of IDs and the two texts.
+        /// </summary>
+        private static void Type(IRenderedComponent<API> copy, int box, string value) => copy.FindAll("input[type=text]")[box].Input(value);
+
+        private static void Press(IRenderedComponent<API> copy, string text) => copy.FindAll("button").Single(button => button.TextContent == text).Click();
+
+        [Fact]
+        public void SingleItemMethodsActOnTheItemWithTheTypedId()
+        {
+            Press(page, "Check item");
+            Type(page, 1, "06");
+            Type(page, 2, "Extra");
+            Press(page, "Add item");
+            Assert.Equal(new[] { "Documents", "Downloads", "Extra", "Music", "Pictures", "Videos" }, Texts(0));
+            Press(page, "Check item");
+            Assert.True(Item(0, "Extra").QuerySelector("input")!.HasAttribute("checked"));
+            Press(page, "UnCheck item");
+            Assert.False(Item(0, "Extra").QuerySelector("input")!.HasAttribute("checked"));
+            Press(page, "Hide item");
+            Assert.DoesNotContain("Extra", Texts(0));
+            Press(page, "Show item");
+            Press(page, "Disable item");
+            Assert.Contains("e-disabled", Item(0, "Extra").ClassName);
+            Assert.Throws<MissingEventHandlerException>(() => Item(0, "Extra").Click());
+            Press(page, "Enable item");
+            Press(page, "Select item");
+            Assert.Equal("e-list-item e-active", Item(0, "Extra").ClassName);
+            string State() => string.Join("|", List(0).QuerySelectorAll("li").Select(item => item.ClassName + item.TextContent + item.QuerySelector("input[checked]")));
+            string state = State();
+            Press(page, "Find item");
+            Type(page, 1, "99");
+            Press(page, "Check item");
+            Press(page, "Remove item");
+            Assert.Equal(state, State());
+            Type(page, 1, "06");
+            Press(page, "Remove item");
+            Assert.DoesNotContain("Extra", Texts(0));
+        }
+
+        [Fact]
+        public void SelectMultipleAndRemoveMultipleActOnBothTypedIds()
+        {
+            Type(page, 3, "01");
+            Type(page, 4, "02");
+            Press(page, "Select Multiple items");
+            Assert.Equal(new[] { "Music", "Videos" }, List(0).QuerySelectorAll(".e-active").Select(item => item.TextContent));
+            Press(page, "Remove Multiple item");
+            Assert.Equal(new[] { "Documents", "Downloads", "Pictures" }, Texts(0));
+        }
+
+        [Fact]
+        public void EachCopyOfThePageReadsItsOwnBoxes()
+        {
+            IRenderedComponent<API> second = Render<API>();
+            Type(page, 1, "06");
+            Type(page, 2, "Extra");
+            Press(page, "Add item");
+            Assert.Contains("Extra", Texts(0));
+            Assert.DoesNotContain("Extra", second.Markup);
+        }
     }
 }

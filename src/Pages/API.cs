@@ -585,10 +585,10 @@ namespace BlazorApp1.Pages
         /// <summary>
         /// Represents the ID and Text of Textbox
         /// </summary>
-        public static SfTextBox? EjsId1;
-        public static SfTextBox? Ejstext1;
-        public static SfTextBox? EjsId2,EjsId3;
-        public static SfTextBox? Ejstext2, Ejstext3;
+        public SfTextBox? EjsId1;
+        public SfTextBox? Ejstext1;
+        public SfTextBox? EjsId2,EjsId3;
+        public SfTextBox? Ejstext2, Ejstext3;
         // methods created
         public void Add()
         {
