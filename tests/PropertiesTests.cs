@@ -70,6 +70,18 @@ namespace BlazorApp1.Tests
         }
 
         [Fact]
+        public void PersistenceBringsBackOnlyThePictureThatWasChecked()
+        {
+            Item(1, "Pictures").Click();
+            Item(1, "Stone.jpg").QuerySelector("input")!.Change(true);
+            string stored = (string)JSInterop.Invocations["localStorage.setItem"].Single().Arguments[1]!;
+            JSInterop.Setup<string?>("localStorage.getItem", _ => true).SetResult(stored);
+            IRenderedComponent<API> reloaded = Render<API>();
+            reloaded.FindAll(".e-listview")[1].QuerySelectorAll("li").Single(item => item.TextContent == "Pictures").Click();
+            Assert.Equal("Stone.jpg", Assert.Single(reloaded.FindAll(".e-listview")[1].QuerySelectorAll("input[checked]")).ParentElement!.TextContent);
+        }
+
+        [Fact]
         public void CheckboxPositionPutsTheCheckboxesAfterOrBeforeTheText()
         {
             page.FindAll("select")[0].Change("Right");

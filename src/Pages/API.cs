@@ -512,9 +512,9 @@ namespace BlazorApp1.Pages
                            new DataModel() {Id = "04-01-03", Text = "WIN_20160726_094119.JPG", Icon = "file"}
                            }},
                       new DataModel() { Id = "04-02", Text = "Wind.jpg", Icon = "file" },
-                      new DataModel() { Id = "04-02", Text = "Stone.jpg", Icon = "file" },
-                      new DataModel() { Id = "04-02", Text = "Home.jpg", Icon = "file" },
-                      new DataModel() { Id = "04-02", Text = "Bridge.png", Icon = "file" }
+                      new DataModel() { Id = "04-03", Text = "Stone.jpg", Icon = "file" },
+                      new DataModel() { Id = "04-04", Text = "Home.jpg", Icon = "file" },
+                      new DataModel() { Id = "04-05", Text = "Bridge.png", Icon = "file" }
                  }
             });
         }

@@ -42,8 +42,8 @@ namespace BlazorApp1.Shared
             Link("HtmlAttributes", " HtmlAttributes"),
             Link("Animation", " Animation"),
             Link("GetSelectedItem", " GetSelectedItem"),
-            Link("Template", "Template"),
-            Link("DynamicDataSource", "Dynamic DataSource"),
+            Link("Template", " Template"),
+            Link("DynamicDataSource", " Dynamic DataSource"),
             Link("Template", " Template", "oi-home"),
             Link("RemoteData", " RemoteData", "oi-plus"),
             Link("JsonAdaptor", " Json Adaptor"),
@@ -76,7 +76,7 @@ namespace BlazorApp1.Shared
         static readonly (string Href, string Text, string Icon)[] SampleLinks =
         {
             Link("listview/checklist", " CheckList"),
-            Link("listview/default-functionalities", "Default"),
+            Link("listview/default-functionalities", " Default"),
             Link("listview/list-templates", " Template"),
             Link("listview/nested-list", " Nested List"),
             Link("listview/remote-data", " Remote Data"),
