@@ -88,19 +88,13 @@ namespace BlazorApp1.Pages
         /// </summary>
         private ListViewEffect effects;
         /// <summary>
-        /// Loop, LoopPos and Looping only hold the member being compared during each parse loop.
-        /// </summary>
-        private ListViewEffect Loop;
-        /// <summary>
         /// Defines the listview checkbox position
         /// </summary>
         private CheckBoxPosition chkPosition;
-        private CheckBoxPosition LoopPos;
         /// <summary>
         /// Defines the sorting order
         /// </summary>
         private SortOrder order = SortOrder.Ascending;
-        private SortOrder Looping;
         private SfListView<ListDataModel>? EjsLists;
         private SfNumericTextBox<double>? Ejsnum;
 
@@ -531,8 +525,7 @@ namespace BlazorApp1.Pages
             // so for "Zoom" the effect becomes the Zoom member.
             foreach (ListViewEffect item in Enum.GetValues(typeof(ListViewEffect)))
             {
-                Loop = (ListViewEffect)Enum.Parse(typeof(ListViewEffect), item.ToString());
-                if (anime == Loop)
+                if (anime == item)
                 {
                     effects = item;
                     // A new settings object is built each time rather than changing the old one,
@@ -557,8 +550,7 @@ namespace BlazorApp1.Pages
             CheckBoxPosition value = (CheckBoxPosition)Enum.Parse(typeof(CheckBoxPosition), e.Value.ToString());
             foreach (CheckBoxPosition item in Enum.GetValues(typeof(CheckBoxPosition)))
             {
-                LoopPos = (CheckBoxPosition)Enum.Parse(typeof(CheckBoxPosition), item.ToString());
-                if (value == LoopPos)
+                if (value == item)
                 {
                     chkPosition = item;
                 }
@@ -575,8 +567,7 @@ namespace BlazorApp1.Pages
             SortOrder data = (SortOrder)Enum.Parse(typeof(SortOrder), e.Value.ToString());
             foreach (SortOrder item in Enum.GetValues(typeof(SortOrder)))
             {
-                Looping = (SortOrder)Enum.Parse(typeof(SortOrder), item.ToString());
-                if (data == Looping)
+                if (data == item)
                 {
                     order = item;
                 }
