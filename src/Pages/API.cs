@@ -580,7 +580,6 @@ namespace BlazorApp1.Pages
         public SfTextBox? Ejstext1;
         public SfTextBox? EjsId2,EjsId3;
         public SfTextBox? Ejstext2, Ejstext3;
-        // methods created
         public void Add()
         {
             // The new item is built from the first ID and Text boxes, and AddItem receives it in a
@@ -594,43 +593,43 @@ namespace BlazorApp1.Pages
         {
             // The item is made again from the typed id and text; the list view is given this new
             // object, not one taken out of its own data.
-            ListDataModel dataSource = new ListDataModel { Id = EjsId1.Value, Text = Ejstext1.Value };
-            EjsLists.RemoveItem(dataSource);
+            ListDataModel item = new ListDataModel { Id = EjsId1.Value, Text = Ejstext1.Value };
+            EjsLists.RemoveItem(item);
         }
         public void Check()
         {
-            ListDataModel dataSource = new ListDataModel { Id = EjsId1.Value, Text = Ejstext1.Value };
-            EjsLists.CheckItem(dataSource);
+            ListDataModel item = new ListDataModel { Id = EjsId1.Value, Text = Ejstext1.Value };
+            EjsLists.CheckItem(item);
         }
         public void UnCheck()
         {
-            ListDataModel dataSource = new ListDataModel { Id = EjsId1.Value, Text = Ejstext1.Value };
-            EjsLists.UncheckItem(dataSource);
+            ListDataModel item = new ListDataModel { Id = EjsId1.Value, Text = Ejstext1.Value };
+            EjsLists.UncheckItem(item);
         }
         public void Hide()
         {
-            ListDataModel dataSource = new ListDataModel { Id = EjsId1.Value, Text = Ejstext1.Value };
-            EjsLists.HideItem(dataSource);
+            ListDataModel item = new ListDataModel { Id = EjsId1.Value, Text = Ejstext1.Value };
+            EjsLists.HideItem(item);
         }
         public void Show()
         {
-            ListDataModel dataSource = new ListDataModel { Id = EjsId1.Value, Text = Ejstext1.Value };
-            EjsLists.ShowItem(dataSource);
+            ListDataModel item = new ListDataModel { Id = EjsId1.Value, Text = Ejstext1.Value };
+            EjsLists.ShowItem(item);
         }
         public void Disable()
         {
-            ListDataModel dataSource = new ListDataModel { Id = EjsId1.Value, Text = Ejstext1.Value };
-            EjsLists.DisableItem(dataSource);
+            ListDataModel item = new ListDataModel { Id = EjsId1.Value, Text = Ejstext1.Value };
+            EjsLists.DisableItem(item);
         }
         public void EnableItem()
         {
-            ListDataModel dataSource = new ListDataModel { Id = EjsId1.Value, Text = Ejstext1.Value };
-            EjsLists.EnableItem(dataSource);
+            ListDataModel item = new ListDataModel { Id = EjsId1.Value, Text = Ejstext1.Value };
+            EjsLists.EnableItem(item);
         }
         public void Select()
         {
-            ListDataModel dataSource = new ListDataModel { Id = EjsId1.Value, Text = Ejstext1.Value };
-            EjsLists.SelectItem(dataSource);
+            ListDataModel item = new ListDataModel { Id = EjsId1.Value, Text = Ejstext1.Value };
+            EjsLists.SelectItem(item);
         }
         /// <summary>
         /// This method is async void, so the result it awaits is kept only in a local variable and
@@ -638,8 +637,8 @@ namespace BlazorApp1.Pages
         /// </summary>
         private async void Find()
         {
-            ListDataModel dataSource = new ListDataModel { Id = EjsId1.Value, Text = Ejstext1.Value };
-            ListDataModel selectedItem = await EjsLists.FindItem(dataSource);
+            ListDataModel item = new ListDataModel { Id = EjsId1.Value, Text = Ejstext1.Value };
+            ListDataModel selectedItem = await EjsLists.FindItem(item);
         }
         public void SelectMultiple()
         {
@@ -653,11 +652,11 @@ namespace BlazorApp1.Pages
         }
         public void RemoveMultiple()
         {
-            List<ListDataModel> selectItems = new List<ListDataModel>() {
+            List<ListDataModel> removeItems = new List<ListDataModel>() {
                  new ListDataModel { Id = EjsId2.Value,Text = Ejstext2.Value},
                  new ListDataModel { Id = EjsId3.Value, Text = Ejstext3.Value},
              };
-            EjsLists.RemoveMultipleItems(selectItems);
+            EjsLists.RemoveMultipleItems(removeItems);
         }
         /// <summary>
         /// Defines an item of the flat list
